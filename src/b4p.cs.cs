@@ -226,7 +226,7 @@ namespace Dbasic
 		private string _menu1_click()
 		{
 			try { 
-				((int)MessageBox.Show("by Sample Author", "SaleCalculator v.1.0", MessageBoxButtons.OK, MessageBoxIcon.None,MessageBoxDefaultButton.Button1)).ToString(cul);
+				MessageBox.Show("by Sample Author", "SaleCalculator v.1.0", MessageBoxButtons.OK, MessageBoxIcon.None,MessageBoxDefaultButton.Button1);
 				return "";
 			} catch(Exception _e) { if (ShowError(_e, "_menu1_click")) return ""; }
 			return "";
