@@ -314,7 +314,7 @@ namespace Dbasic
 			 _button2.Enabled =  true;
 			 _button2.Visible = true;
 			 // A new font is built to change only the size to 9, keeping the name and style.
-			 _button2.Font = new System.Drawing.Font(  _button2.Font.Name, (float)9,  _button2.Font.Style); 
+			 _button2.Font = new System.Drawing.Font(  _button2.Font.Name, 9,  _button2.Font.Style); 
 			 _button2.AddEvents();
 			_form1.Controls.Add(_button2);
 			htControls.Add("_button2", _button2);
@@ -330,7 +330,7 @@ namespace Dbasic
 			 _label13.ForeColor = System.Drawing.Color.FromArgb(-16777056);
 			 _label13.Enabled =  true;
 			 _label13.Visible = true;
-			 _label13.Font = new System.Drawing.Font(  _label13.Font.Name, (float)9,  _label13.Font.Style); 
+			 _label13.Font = new System.Drawing.Font(  _label13.Font.Name, 9,  _label13.Font.Style); 
 			_form1.Controls.Add(_label13);
 			htControls.Add("_label13", _label13);
 			 _label12 = new CEnhancedLabel(this);
@@ -344,7 +344,7 @@ namespace Dbasic
 			 _label12.ForeColor = System.Drawing.Color.FromArgb(-16777216);
 			 _label12.Enabled =  true;
 			 _label12.Visible = true;
-			 _label12.Font = new System.Drawing.Font(  _label12.Font.Name, (float)9,  _label12.Font.Style); 
+			 _label12.Font = new System.Drawing.Font(  _label12.Font.Name, 9,  _label12.Font.Style); 
 			_form1.Controls.Add(_label12);
 			htControls.Add("_label12", _label12);
 			 _label11 = new CEnhancedLabel(this);
@@ -358,7 +358,7 @@ namespace Dbasic
 			 _label11.ForeColor = System.Drawing.Color.FromArgb(-16777216);
 			 _label11.Enabled =  true;
 			 _label11.Visible = true;
-			 _label11.Font = new System.Drawing.Font(  _label11.Font.Name, (float)9,  _label11.Font.Style); 
+			 _label11.Font = new System.Drawing.Font(  _label11.Font.Name, 9,  _label11.Font.Style); 
 			_form1.Controls.Add(_label11);
 			htControls.Add("_label11", _label11);
 			 _label10 = new CEnhancedLabel(this);
@@ -372,7 +372,7 @@ namespace Dbasic
 			 _label10.ForeColor = System.Drawing.Color.FromArgb(-16777216);
 			 _label10.Enabled =  true;
 			 _label10.Visible = true;
-			 _label10.Font = new System.Drawing.Font(  _label10.Font.Name, (float)9,  _label10.Font.Style); 
+			 _label10.Font = new System.Drawing.Font(  _label10.Font.Name, 9,  _label10.Font.Style); 
 			_form1.Controls.Add(_label10);
 			htControls.Add("_label10", _label10);
 			 _label9 = new CEnhancedLabel(this);
@@ -386,7 +386,7 @@ namespace Dbasic
 			 _label9.ForeColor = System.Drawing.Color.FromArgb(-16777216);
 			 _label9.Enabled =  true;
 			 _label9.Visible = true;
-			 _label9.Font = new System.Drawing.Font(  _label9.Font.Name, (float)9,  _label9.Font.Style); 
+			 _label9.Font = new System.Drawing.Font(  _label9.Font.Name, 9,  _label9.Font.Style); 
 			_form1.Controls.Add(_label9);
 			htControls.Add("_label9", _label9);
 			 _label8 = new CEnhancedLabel(this);
@@ -400,7 +400,7 @@ namespace Dbasic
 			 _label8.ForeColor = System.Drawing.Color.FromArgb(-16777216);
 			 _label8.Enabled =  true;
 			 _label8.Visible = true;
-			 _label8.Font = new System.Drawing.Font(  _label8.Font.Name, (float)9,  _label8.Font.Style); 
+			 _label8.Font = new System.Drawing.Font(  _label8.Font.Name, 9,  _label8.Font.Style); 
 			_form1.Controls.Add(_label8);
 			htControls.Add("_label8", _label8);
 			 _label7 = new CEnhancedLabel(this);
@@ -414,7 +414,7 @@ namespace Dbasic
 			 _label7.ForeColor = System.Drawing.Color.FromArgb(-16777216);
 			 _label7.Enabled =  true;
 			 _label7.Visible = true;
-			 _label7.Font = new System.Drawing.Font(  _label7.Font.Name, (float)9,  _label7.Font.Style); 
+			 _label7.Font = new System.Drawing.Font(  _label7.Font.Name, 9,  _label7.Font.Style); 
 			_form1.Controls.Add(_label7);
 			htControls.Add("_label7", _label7);
 			 _label6 = new CEnhancedLabel(this);
@@ -428,7 +428,7 @@ namespace Dbasic
 			 _label6.ForeColor = System.Drawing.Color.FromArgb(-16777216);
 			 _label6.Enabled =  true;
 			 _label6.Visible = true;
-			 _label6.Font = new System.Drawing.Font(  _label6.Font.Name, (float)9,  _label6.Font.Style); 
+			 _label6.Font = new System.Drawing.Font(  _label6.Font.Name, 9,  _label6.Font.Style); 
 			_form1.Controls.Add(_label6);
 			htControls.Add("_label6", _label6);
 			 _label5 = new CEnhancedLabel(this);
@@ -442,7 +442,7 @@ namespace Dbasic
 			 _label5.ForeColor = System.Drawing.Color.FromArgb(-16777216);
 			 _label5.Enabled =  true;
 			 _label5.Visible = true;
-			 _label5.Font = new System.Drawing.Font(  _label5.Font.Name, (float)9,  _label5.Font.Style); 
+			 _label5.Font = new System.Drawing.Font(  _label5.Font.Name, 9,  _label5.Font.Style); 
 			_form1.Controls.Add(_label5);
 			htControls.Add("_label5", _label5);
 			 _label4 = new CEnhancedLabel(this);
@@ -456,7 +456,7 @@ namespace Dbasic
 			 _label4.ForeColor = System.Drawing.Color.FromArgb(-16777216);
 			 _label4.Enabled =  true;
 			 _label4.Visible = true;
-			 _label4.Font = new System.Drawing.Font(  _label4.Font.Name, (float)9,  _label4.Font.Style); 
+			 _label4.Font = new System.Drawing.Font(  _label4.Font.Name, 9,  _label4.Font.Style); 
 			_form1.Controls.Add(_label4);
 			htControls.Add("_label4", _label4);
 			 _label3 = new CEnhancedLabel(this);
@@ -470,7 +470,7 @@ namespace Dbasic
 			 _label3.ForeColor = System.Drawing.Color.FromArgb(-16777216);
 			 _label3.Enabled =  true;
 			 _label3.Visible = true;
-			 _label3.Font = new System.Drawing.Font(  _label3.Font.Name, (float)9,  _label3.Font.Style); 
+			 _label3.Font = new System.Drawing.Font(  _label3.Font.Name, 9,  _label3.Font.Style); 
 			_form1.Controls.Add(_label3);
 			htControls.Add("_label3", _label3);
 			 _label2 = new CEnhancedLabel(this);
@@ -484,7 +484,7 @@ namespace Dbasic
 			 _label2.ForeColor = System.Drawing.Color.FromArgb(-16777216);
 			 _label2.Enabled =  true;
 			 _label2.Visible = true;
-			 _label2.Font = new System.Drawing.Font(  _label2.Font.Name, (float)9,  _label2.Font.Style); 
+			 _label2.Font = new System.Drawing.Font(  _label2.Font.Name, 9,  _label2.Font.Style); 
 			_form1.Controls.Add(_label2);
 			htControls.Add("_label2", _label2);
 			 _label1 = new CEnhancedLabel(this);
@@ -498,7 +498,7 @@ namespace Dbasic
 			 _label1.ForeColor = System.Drawing.Color.FromArgb(-16777216);
 			 _label1.Enabled =  true;
 			 _label1.Visible = true;
-			 _label1.Font = new System.Drawing.Font(  _label1.Font.Name, (float)9,  _label1.Font.Style); 
+			 _label1.Font = new System.Drawing.Font(  _label1.Font.Name, 9,  _label1.Font.Style); 
 			_form1.Controls.Add(_label1);
 			htControls.Add("_label1", _label1);
 			 // Results sit in two columns: 5%–30% at x=40 and 40%–90% at x=155, in rows 25 apart
@@ -514,7 +514,7 @@ namespace Dbasic
 			 _calc5.ForeColor = System.Drawing.Color.FromArgb(-16777216);
 			 _calc5.Enabled =  true;
 			 _calc5.Visible = true;
-			 _calc5.Font = new System.Drawing.Font(  _calc5.Font.Name, (float)9,  _calc5.Font.Style); 
+			 _calc5.Font = new System.Drawing.Font(  _calc5.Font.Name, 9,  _calc5.Font.Style); 
 			 _calc5.multiline = false;
 			 _calc5.AddEvents();
 			_form1.Controls.Add(_calc5);
@@ -530,7 +530,7 @@ namespace Dbasic
 			 _calc90.ForeColor = System.Drawing.Color.FromArgb(-16777216);
 			 _calc90.Enabled =  true;
 			 _calc90.Visible = true;
-			 _calc90.Font = new System.Drawing.Font(  _calc90.Font.Name, (float)9,  _calc90.Font.Style); 
+			 _calc90.Font = new System.Drawing.Font(  _calc90.Font.Name, 9,  _calc90.Font.Style); 
 			 _calc90.multiline = false;
 			 _calc90.AddEvents();
 			_form1.Controls.Add(_calc90);
@@ -546,7 +546,7 @@ namespace Dbasic
 			 _calc80.ForeColor = System.Drawing.Color.FromArgb(-16777216);
 			 _calc80.Enabled =  true;
 			 _calc80.Visible = true;
-			 _calc80.Font = new System.Drawing.Font(  _calc80.Font.Name, (float)9,  _calc80.Font.Style); 
+			 _calc80.Font = new System.Drawing.Font(  _calc80.Font.Name, 9,  _calc80.Font.Style); 
 			 _calc80.multiline = false;
 			 _calc80.AddEvents();
 			_form1.Controls.Add(_calc80);
@@ -562,7 +562,7 @@ namespace Dbasic
 			 _calc70.ForeColor = System.Drawing.Color.FromArgb(-16777216);
 			 _calc70.Enabled =  true;
 			 _calc70.Visible = true;
-			 _calc70.Font = new System.Drawing.Font(  _calc70.Font.Name, (float)9,  _calc70.Font.Style); 
+			 _calc70.Font = new System.Drawing.Font(  _calc70.Font.Name, 9,  _calc70.Font.Style); 
 			 _calc70.multiline = false;
 			 _calc70.AddEvents();
 			_form1.Controls.Add(_calc70);
@@ -578,7 +578,7 @@ namespace Dbasic
 			 _calc60.ForeColor = System.Drawing.Color.FromArgb(-16777216);
 			 _calc60.Enabled =  true;
 			 _calc60.Visible = true;
-			 _calc60.Font = new System.Drawing.Font(  _calc60.Font.Name, (float)9,  _calc60.Font.Style); 
+			 _calc60.Font = new System.Drawing.Font(  _calc60.Font.Name, 9,  _calc60.Font.Style); 
 			 _calc60.multiline = false;
 			 _calc60.AddEvents();
 			_form1.Controls.Add(_calc60);
@@ -594,7 +594,7 @@ namespace Dbasic
 			 _calc50.ForeColor = System.Drawing.Color.FromArgb(-16777216);
 			 _calc50.Enabled =  true;
 			 _calc50.Visible = true;
-			 _calc50.Font = new System.Drawing.Font(  _calc50.Font.Name, (float)9,  _calc50.Font.Style); 
+			 _calc50.Font = new System.Drawing.Font(  _calc50.Font.Name, 9,  _calc50.Font.Style); 
 			 _calc50.multiline = false;
 			 _calc50.AddEvents();
 			_form1.Controls.Add(_calc50);
@@ -610,7 +610,7 @@ namespace Dbasic
 			 _calc40.ForeColor = System.Drawing.Color.FromArgb(-16777216);
 			 _calc40.Enabled =  true;
 			 _calc40.Visible = true;
-			 _calc40.Font = new System.Drawing.Font(  _calc40.Font.Name, (float)9,  _calc40.Font.Style); 
+			 _calc40.Font = new System.Drawing.Font(  _calc40.Font.Name, 9,  _calc40.Font.Style); 
 			 _calc40.multiline = false;
 			 _calc40.AddEvents();
 			_form1.Controls.Add(_calc40);
@@ -626,7 +626,7 @@ namespace Dbasic
 			 _calc30.ForeColor = System.Drawing.Color.FromArgb(-16777216);
 			 _calc30.Enabled =  true;
 			 _calc30.Visible = true;
-			 _calc30.Font = new System.Drawing.Font(  _calc30.Font.Name, (float)9,  _calc30.Font.Style); 
+			 _calc30.Font = new System.Drawing.Font(  _calc30.Font.Name, 9,  _calc30.Font.Style); 
 			 _calc30.multiline = false;
 			 _calc30.AddEvents();
 			_form1.Controls.Add(_calc30);
@@ -642,7 +642,7 @@ namespace Dbasic
 			 _calc25.ForeColor = System.Drawing.Color.FromArgb(-16777216);
 			 _calc25.Enabled =  true;
 			 _calc25.Visible = true;
-			 _calc25.Font = new System.Drawing.Font(  _calc25.Font.Name, (float)9,  _calc25.Font.Style); 
+			 _calc25.Font = new System.Drawing.Font(  _calc25.Font.Name, 9,  _calc25.Font.Style); 
 			 _calc25.multiline = false;
 			 _calc25.AddEvents();
 			_form1.Controls.Add(_calc25);
@@ -658,7 +658,7 @@ namespace Dbasic
 			 _calc20.ForeColor = System.Drawing.Color.FromArgb(-16777216);
 			 _calc20.Enabled =  true;
 			 _calc20.Visible = true;
-			 _calc20.Font = new System.Drawing.Font(  _calc20.Font.Name, (float)9,  _calc20.Font.Style); 
+			 _calc20.Font = new System.Drawing.Font(  _calc20.Font.Name, 9,  _calc20.Font.Style); 
 			 _calc20.multiline = false;
 			 _calc20.AddEvents();
 			_form1.Controls.Add(_calc20);
@@ -674,7 +674,7 @@ namespace Dbasic
 			 _calc15.ForeColor = System.Drawing.Color.FromArgb(-16777216);
 			 _calc15.Enabled =  true;
 			 _calc15.Visible = true;
-			 _calc15.Font = new System.Drawing.Font(  _calc15.Font.Name, (float)9,  _calc15.Font.Style); 
+			 _calc15.Font = new System.Drawing.Font(  _calc15.Font.Name, 9,  _calc15.Font.Style); 
 			 _calc15.multiline = false;
 			 _calc15.AddEvents();
 			_form1.Controls.Add(_calc15);
@@ -690,7 +690,7 @@ namespace Dbasic
 			 _button1.ForeColor = System.Drawing.Color.FromArgb(-16777056);
 			 _button1.Enabled =  true;
 			 _button1.Visible = true;
-			 _button1.Font = new System.Drawing.Font(  _button1.Font.Name, (float)9,  _button1.Font.Style); 
+			 _button1.Font = new System.Drawing.Font(  _button1.Font.Name, 9,  _button1.Font.Style); 
 			 _button1.AddEvents();
 			_form1.Controls.Add(_button1);
 			htControls.Add("_button1", _button1);
@@ -705,7 +705,7 @@ namespace Dbasic
 			 _calc10.ForeColor = System.Drawing.Color.FromArgb(-16777216);
 			 _calc10.Enabled =  true;
 			 _calc10.Visible = true;
-			 _calc10.Font = new System.Drawing.Font(  _calc10.Font.Name, (float)9,  _calc10.Font.Style); 
+			 _calc10.Font = new System.Drawing.Font(  _calc10.Font.Name, 9,  _calc10.Font.Style); 
 			 _calc10.multiline = false;
 			 _calc10.AddEvents();
 			_form1.Controls.Add(_calc10);
@@ -721,7 +721,7 @@ namespace Dbasic
 			 _inputvalue.ForeColor = System.Drawing.Color.FromArgb(-16777216);
 			 _inputvalue.Enabled =  true;
 			 _inputvalue.Visible = true;
-			 _inputvalue.Font = new System.Drawing.Font(  _inputvalue.Font.Name, (float)9,  _inputvalue.Font.Style); 
+			 _inputvalue.Font = new System.Drawing.Font(  _inputvalue.Font.Name, 9,  _inputvalue.Font.Style); 
 			 _inputvalue.multiline = false;
 			 _inputvalue.AddEvents();
 			_form1.Controls.Add(_inputvalue);
